@@ -112,8 +112,9 @@ namespace Kółko_i_krzyżyk
             // the menu page replaces this one.
             Storyboard sb = this.Resources["sbBoardFadeOutAnimation"] as Storyboard;
             Storyboard sb1 = this.Resources["sbTloFadeOutAnimation"] as Storyboard;
-            // A new handler is attached on every click. Clicking again during the fade would
-            // navigate more than once.
+            // The handler of an earlier click is taken off first, so clicking again during the
+            // fade navigates only once.
+            sb1.Completed -= PrzejscieNaMenu_Page;
             sb1.Completed += PrzejscieNaMenu_Page;
             sb.Begin(MainGrid);
             sb1.Begin(PageBoard);
@@ -124,6 +125,7 @@ namespace Kółko_i_krzyżyk
             Storyboard sb = this.Resources["sbBoardFadeOutAnimation"] as Storyboard; 
             // Navigation to the fresh board happens only once the fade-out completes, so the
             // player sees the board vanish first.
+            sb.Completed -= Reset;
             sb.Completed += Reset;
             sb.Begin(MainGrid);
         }

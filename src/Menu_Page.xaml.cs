@@ -40,6 +40,8 @@ namespace Kółko_i_krzyżyk
         private void RozpoczecieImage_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             Storyboard sbMenu = this.Resources["sbMenuFadeOutAnimation"] as Storyboard;
+            sbMenu.Completed -= PrzejscieNaOpcjeGry_Page;
+            sbMenu.Completed -= PrzejscieNaOProgramie_Page;
             sbMenu.Completed += PrzejscieNaOpcjeGry_Page;
             sbMenu.Begin(OpcjeMenu);
         }
@@ -47,6 +49,8 @@ namespace Kółko_i_krzyżyk
         private void Opis_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             Storyboard sbMenu = this.Resources["sbMenuFadeOutAnimation"] as Storyboard;
+            sbMenu.Completed -= PrzejscieNaOpcjeGry_Page;
+            sbMenu.Completed -= PrzejscieNaOProgramie_Page;
             sbMenu.Completed += PrzejscieNaOProgramie_Page;
             sbMenu.Begin(OpcjeMenu);
         }

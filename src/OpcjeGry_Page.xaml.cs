@@ -41,6 +41,8 @@ namespace Kółko_i_krzyżyk
         private void ThreexthreeImage_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             Storyboard sbWybor = this.Resources["sbWyborFadeOutAnimation"] as Storyboard;
+            sbWybor.Completed -= PrzejscieNaBoardthreexthree;
+            sbWybor.Completed -= PrzejscieNaBoardtwentyxtwenty;
             sbWybor.Completed += PrzejscieNaBoardthreexthree;
             sbWybor.Begin(this.WyborMenu);
         }
@@ -48,6 +50,8 @@ namespace Kółko_i_krzyżyk
         private void TwentyxtwentyImage_MouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
             Storyboard sbWybor = this.Resources["sbWyborFadeOutAnimation"] as Storyboard;
+            sbWybor.Completed -= PrzejscieNaBoardthreexthree;
+            sbWybor.Completed -= PrzejscieNaBoardtwentyxtwenty;
             sbWybor.Completed += PrzejscieNaBoardtwentyxtwenty;
             sbWybor.Begin(this.WyborMenu);
         }
@@ -86,6 +90,7 @@ namespace Kółko_i_krzyżyk
             Storyboard sbWybor = this.Resources["sbWyborFadeOutAnimation"] as Storyboard;
             Storyboard sbTlo = this.Resources["sbTloFadeOutAnimation"] as Storyboard;
             // Only the page fade triggers navigation, so the menu is created after one second.
+            sbTlo.Completed -= PrzejscieNaMenu_Page;
             sbTlo.Completed += PrzejscieNaMenu_Page;
             sbWybor.Begin(this.WyborMenu);
             sbTlo.Begin(this.PageOpcje);

@@ -59,6 +59,7 @@ namespace Kółko_i_krzyżyk
             Storyboard sbOpis = this.Resources["sbOpisFadeOutAnimation"] as Storyboard;
             Storyboard sbTlo = this.Resources["sbTloFadeOutAnimation"] as Storyboard;
             // The menu is created only when the page fade-out completes.
+            sbTlo.Completed -= PrzejscieNaMenu_Page;
             sbTlo.Completed += PrzejscieNaMenu_Page;
             sbOpis.Begin(this.MainGrid);
             sbTlo.Begin(this.PageOpis);

@@ -25,11 +25,11 @@ namespace Kółko_i_krzyżyk
         {
             // One storyboard drives both labels, which start at opacity 0 in XAML.
             Storyboard sbTytułiNazwisko = Resources["sbTytułiNazwiskoFadeInAndOutAnimation"] as Storyboard;
-            sbTytułiNazwisko.Begin(this.TytułLabel);
-            sbTytułiNazwisko.Begin(this.NazwiskoLabel);
             // AutoReverse gives 2 s in plus 2 s out, so the menu opens about four seconds after
             // load.
             sbTytułiNazwisko.Completed += PrzejscieNaMenu_Page;
+            sbTytułiNazwisko.Begin(this.TytułLabel);
+            sbTytułiNazwisko.Begin(this.NazwiskoLabel);
         }
 
         private void PrzejscieNaMenu_Page(object sender, EventArgs e)

@@ -27,9 +27,9 @@ namespace Kółko_i_krzyżyk
         private void Page_Loaded(object sender,RoutedEventArgs e)
         {
             Storyboard sbWitaj = Resources["sbWitajFadeInAndOutAnimation"] as Storyboard;
-            sbWitaj.Begin(this.WitajLabel);
             // The title page opens only after the full four-second fade in and out.
             sbWitaj.Completed += PrzejscieNaTitle_Page;
+            sbWitaj.Begin(this.WitajLabel);
         }
 
         private void PrzejscieNaTitle_Page(object sender, EventArgs e)
