@@ -4,9 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using System.Windows.Threading;
 using System.Windows.Media.Animation;
-using System.CodeDom;
 
 namespace Kółko_i_krzyżyk
 {
@@ -455,7 +453,7 @@ namespace Kółko_i_krzyżyk
         /// walking forward until a mismatch or the edge, then walking backward from the cell. A win
         /// is z reaching BoardCondition (3 or 5).
         /// </summary>
-        private void CheckForWinner(System.Windows.Controls.Button button)
+        private void CheckForWinner(Button button)
         {
             int col = Grid.GetColumn(button); //bierzemy index z kolumny(to nasze x)
             int ro = Grid.GetRow(button); //bierzemy index z wiersza( to nasze y)
