@@ -31,10 +31,6 @@ namespace Kółko_i_krzyżyk
         }
         Player player;
 
-        //zmne do rysowania planszy 
-        private const int width = (768);
-        private const int height = (1280);
-
         /// <summary>
         /// x and y set the grid size and z the run length needed to win. Reset rebuilds from z
         /// alone: 3 gives a 3×3 board, any other value gives 20×20 with 5 to win.
@@ -164,11 +160,6 @@ namespace Kółko_i_krzyżyk
         /// </summary>
         private void DrawBoard()
         {
-            // col_width and row_height are worked out but not used for layout. The star-sized rows
-            // and columns share the space GameGrid gets.
-            int col_width = (width / BoardWidth);
-            int row_height = (height / BoardHeight);
-
             for (int i = 0; i < BoardWidth; i++)
             {
                 GameGrid.ColumnDefinitions.Add(new ColumnDefinition()); //rysujemy kolumny
