@@ -439,26 +439,24 @@ namespace Kółko_i_krzyżyk
 
         /// <summary>
         /// Counts a line through the button that was just played, one direction pair at a time:
-        /// horizontal, vertical, down-right with up-left, then down-left with up-right. z starts at
-        /// 1 for the played cell itself. It goes up by one for each matching neighbour, first
-        /// walking forward until a mismatch or the edge, then walking backward from the cell. A win
-        /// is z reaching BoardCondition (3 or 5).
+        /// horizontal, vertical, down-right with up-left, then down-left with up-right. run_length
+        /// starts at 1 for the played cell itself. It goes up by one for each matching neighbour,
+        /// first walking forward until a mismatch or the edge, then walking backward from the cell.
+        /// A win is run_length reaching BoardCondition (3 or 5).
         /// </summary>
         private void CheckForWinner(Button button)
         {
             int col = Grid.GetColumn(button); //bierzemy index z kolumny(to nasze x)
             int ro = Grid.GetRow(button); //bierzemy index z wiersza( to nasze y)
 
-            // offset and z are shared by all four scans. Each scan resets them to 1 when it ends,
-            // so the next direction starts counting from the played cell again.
+            // offset and run_length are shared by all four scans. Each scan resets them to 1 when it
+            // ends, so the next direction starts counting from the played cell again.
             int offset = 1;
-            int z = 1;
-            bool flag = true;
-            // flag drives the horizontal scan, flag2 the vertical, flag3 and flag4 the two
-            // diagonals. flag1 drives the backward half of each scan and is set back to true
-            // before the next one. Setting every flag false on a win stops all the remaining
-            // scans.
-            bool flag1 = true , flag2 = true, flag3 = true, flag4 = true;
+            int run_length = 1;
+            bool scan_horizontal = true;
+            // scan_backward drives the backward half of each scan and is set back to true before
+            // the next one. Setting every flag false on a win stops all the remaining scans.
+            bool scan_backward = true , scan_vertical = true, scan_diagonal_down_right = true, scan_diagonal_down_left = true;
             int out_col, out_ro;
             bool out_of_border = false;
             // pat stays true unless some direction finds a win. Only then is the draw or turn
@@ -466,7 +464,7 @@ namespace Kółko_i_krzyżyk
             bool pat = true;
 
             //flaga do remisa
-            while (flag) //0 - right , 1 - left , 2 - down , 3 - up , 4 - right_down , 5 - left_down , 6 - left_up , 7 - right_up 
+            while (scan_horizontal) //0 - right , 1 - left , 2 - down , 3 - up , 4 - right_down , 5 - left_down , 6 - left_up , 7 - right_up 
             { // sprawdzanie dla 0,1 kierunków
 
                 out_col = col + offset; 
@@ -484,16 +482,16 @@ namespace Kółko_i_krzyżyk
                     // content.
                     if (button.Content == btn.Content)
                     {
-                        z++;
+                        run_length++;
                         offset = offset + 1;
-                        // z == BoardCondition, not >=. Counting stops the moment the run length is
+                        // run_length == BoardCondition, not >=. Counting stops the moment the run length is
                         // reached, so a longer run still wins exactly once.
-                        if (z == BoardCondition)
+                        if (run_length == BoardCondition)
                         {
-                            flag = false;
-                            flag4 = false;
-                            flag2 = false;
-                            flag3 = false;
+                            scan_horizontal = false;
+                            scan_diagonal_down_left = false;
+                            scan_vertical = false;
+                            scan_diagonal_down_right = false;
                             pat = false;
                             // Clearing warunek_content makes HandleMove ignore every later click
                             // until the page is rebuilt.
@@ -521,11 +519,11 @@ namespace Kółko_i_krzyżyk
                     else
                     {
                         // The forward walk hit a different mark. Counting now continues from the
-                        // played cell in the opposite direction, keeping z. For example, with X at
-                        // columns 2, 3 and 4, playing column 3 counts column 4 (z=2), then turns
-                        // back and counts column 2 (z=3).
+                        // played cell in the opposite direction, keeping run_length. For example,
+                        // with X at columns 2, 3 and 4, playing column 3 counts column 4
+                        // (run_length=2), then turns back and counts column 2 (run_length=3).
                         offset = 1;
-                        while (flag1)
+                        while (scan_backward)
                         {
                             out_col = col - offset;
                             if (out_col < 0 || out_col > BoardWidth - 1)
@@ -539,15 +537,15 @@ namespace Kółko_i_krzyżyk
                                 btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro && Grid.GetColumn(i) == (col - offset)).First() as Button;
                                 if (button.Content == btn.Content)
                                 {
-                                    z++;
+                                    run_length++;
                                     offset = offset + 1;
-                                    if (z == BoardCondition)
+                                    if (run_length == BoardCondition)
                                     {
-                                        flag = false;
-                                        flag1 = false;
-                                        flag2 = false;
-                                        flag3 = false;
-                                        flag4 = false;
+                                        scan_horizontal = false;
+                                        scan_backward = false;
+                                        scan_vertical = false;
+                                        scan_diagonal_down_right = false;
+                                        scan_diagonal_down_left = false;
                                         pat = false;
                                         warunek_content = false;
                                         if (btn.Content == "X")
@@ -569,18 +567,18 @@ namespace Kółko_i_krzyżyk
                                 }
                                 else
                                 {
-                                    flag1 = false;
-                                    flag = false;
+                                    scan_backward = false;
+                                    scan_horizontal = false;
                                     offset = 1;
-                                    z = 1;
+                                    run_length = 1;
                                 }
                             }
                             else
                             { // nie spełniony warunek korzystając z długości sekwencji , automatyczne wyjscie z petli
-                                flag1 = false;
-                                flag = false;
+                                scan_backward = false;
+                                scan_horizontal = false;
                                 offset = 1;
-                                z = 1;
+                                run_length = 1;
                             }
                         }
                     }
@@ -589,20 +587,20 @@ namespace Kółko_i_krzyżyk
                 else //lewa strona
                 {
                     offset = 1;
-                    while(flag1)
+                    while(scan_backward)
                     {
                         Button btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro && Grid.GetColumn(i) == (col - offset)).First() as Button;
                         if (button.Content == btn.Content)
                         {
-                            z++;
+                            run_length++;
                             offset = offset + 1;
-                            if (z == BoardCondition)
+                            if (run_length == BoardCondition)
                             {
-                                flag = false;
-                                flag1 = false;
-                                flag2 = false;
-                                flag3 = false;
-                                flag4 = false;
+                                scan_horizontal = false;
+                                scan_backward = false;
+                                scan_vertical = false;
+                                scan_diagonal_down_right = false;
+                                scan_diagonal_down_left = false;
                                 pat = false;
                                 warunek_content = false;
                                 if (btn.Content == "X")
@@ -623,10 +621,10 @@ namespace Kółko_i_krzyżyk
                         }
                         else
                         {
-                            flag1 = false;
-                            flag = false;
+                            scan_backward = false;
+                            scan_horizontal = false;
                             offset = 1;
-                            z = 1;
+                            run_length = 1;
                         }
                     }
                 }
@@ -635,10 +633,10 @@ namespace Kółko_i_krzyżyk
             // The backward flag and the out-of-border marker must be re-armed before the next
             // direction. Otherwise its backward walk would never run, or would treat the board as
             // already left.
-            flag1 = true;
+            scan_backward = true;
             out_of_border = false; // reset
 
-            while (flag2) // sprawdzenie dla 2,3 kierunków ( D , U )
+            while (scan_vertical) // sprawdzenie dla 2,3 kierunków ( D , U )
             {
                 out_ro = ro + offset;
                 // Rows are bounded by BoardWidth here. That only holds because both board sizes
@@ -654,14 +652,14 @@ namespace Kółko_i_krzyżyk
                     Button btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro + offset && Grid.GetColumn(i) == col).First() as Button;
                     if (button.Content == btn.Content)
                     {
-                        z++;
+                        run_length++;
                         offset = offset + 1;
-                        if (z == BoardCondition)
+                        if (run_length == BoardCondition)
                         {
-                            flag = false;
-                            flag4 = false;
-                            flag2 = false;
-                            flag3 = false;
+                            scan_horizontal = false;
+                            scan_diagonal_down_left = false;
+                            scan_vertical = false;
+                            scan_diagonal_down_right = false;
                             pat = false;
                             warunek_content = false;
                             if (btn.Content == "X")
@@ -683,7 +681,7 @@ namespace Kółko_i_krzyżyk
                     else
                     {
                         offset = 1;
-                        while (flag1)
+                        while (scan_backward)
                         {
                             out_ro = ro - offset;
                             if (out_ro < 0 || out_ro > BoardWidth - 1)
@@ -697,15 +695,15 @@ namespace Kółko_i_krzyżyk
                                 btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro - offset && Grid.GetColumn(i) == col).First() as Button;
                                 if (button.Content == btn.Content)
                                 {
-                                    z++;
+                                    run_length++;
                                     offset = offset + 1;
-                                    if (z == BoardCondition)
+                                    if (run_length == BoardCondition)
                                     {
-                                        flag = false;
-                                        flag1 = false;
-                                        flag2 = false;
-                                        flag3 = false;
-                                        flag4 = false;
+                                        scan_horizontal = false;
+                                        scan_backward = false;
+                                        scan_vertical = false;
+                                        scan_diagonal_down_right = false;
+                                        scan_diagonal_down_left = false;
                                         pat = false;
                                         warunek_content = false;
                                         if (btn.Content == "X")
@@ -726,18 +724,18 @@ namespace Kółko_i_krzyżyk
                                 }
                                 else
                                 {
-                                    flag1 = false;
-                                    flag2 = false;
+                                    scan_backward = false;
+                                    scan_vertical = false;
                                     offset = 1;
-                                    z = 1;
+                                    run_length = 1;
                                 }
                             }
                             else
                             {
-                                flag1 = false;
-                                flag2 = false;
+                                scan_backward = false;
+                                scan_vertical = false;
                                 offset = 1;
-                                z = 1;
+                                run_length = 1;
                             }
                         }
                     }
@@ -746,20 +744,20 @@ namespace Kółko_i_krzyżyk
                 else // druga strona 
                 {
                     offset = 1;
-                    while (flag1)
+                    while (scan_backward)
                     {
                         Button btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro - offset && Grid.GetColumn(i) == col).First() as Button;
                         if (button.Content == btn.Content)
                         {
-                            z++;
+                            run_length++;
                             offset = offset + 1;
-                            if (z == BoardCondition)
+                            if (run_length == BoardCondition)
                             {
-                                flag = false;
-                                flag1 = false;
-                                flag2 = false;
-                                flag3 = false;
-                                flag4 = false;
+                                scan_horizontal = false;
+                                scan_backward = false;
+                                scan_vertical = false;
+                                scan_diagonal_down_right = false;
+                                scan_diagonal_down_left = false;
                                 pat = false;
                                 warunek_content = false;
                                 if (btn.Content == "X")
@@ -780,19 +778,19 @@ namespace Kółko_i_krzyżyk
                         }
                         else
                         {
-                            flag1 = false;
-                            flag2 = false;
+                            scan_backward = false;
+                            scan_vertical = false;
                             offset = 1;
-                            z = 1;
+                            run_length = 1;
                         }
                     }
                 }
             }
 
-            flag1 = true;
+            scan_backward = true;
             out_of_border = false; // reset
 
-            while (flag3) // sprawdzenie dla 4,6 kierunków ( RD , UL )
+            while (scan_diagonal_down_right) // sprawdzenie dla 4,6 kierunków ( RD , UL )
             {
                 out_ro = ro + offset;
                 out_col = col + offset;
@@ -809,14 +807,14 @@ namespace Kółko_i_krzyżyk
                     Button btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro + offset && Grid.GetColumn(i) == col + offset).First() as Button;
                     if (button.Content == btn.Content)
                     {
-                        z++;
+                        run_length++;
                         offset = offset + 1;
-                        if (z == BoardCondition)
+                        if (run_length == BoardCondition)
                         {
-                            flag = false;
-                            flag4 = false;
-                            flag2 = false;
-                            flag3 = false;
+                            scan_horizontal = false;
+                            scan_diagonal_down_left = false;
+                            scan_vertical = false;
+                            scan_diagonal_down_right = false;
                             pat = false;
                             warunek_content = false;
                             if (btn.Content == "X")
@@ -838,7 +836,7 @@ namespace Kółko_i_krzyżyk
                     else
                     {
                         offset = 1;
-                        while (flag1)
+                        while (scan_backward)
                         {
                             out_ro = ro - offset;
                             out_col = col - offset;
@@ -853,15 +851,15 @@ namespace Kółko_i_krzyżyk
                                 btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro - offset && Grid.GetColumn(i) == col - offset).First() as Button;
                                 if (button.Content == btn.Content)
                                 {
-                                    z++;
+                                    run_length++;
                                     offset = offset + 1;
-                                    if (z == BoardCondition)
+                                    if (run_length == BoardCondition)
                                     {
-                                        flag = false;
-                                        flag1 = false;
-                                        flag2 = false;
-                                        flag3 = false;
-                                        flag4 = false;
+                                        scan_horizontal = false;
+                                        scan_backward = false;
+                                        scan_vertical = false;
+                                        scan_diagonal_down_right = false;
+                                        scan_diagonal_down_left = false;
                                         pat = false;
                                         warunek_content = false;
                                         if (btn.Content == "X")
@@ -883,18 +881,18 @@ namespace Kółko_i_krzyżyk
                                 }
                                 else
                                 {
-                                    flag1 = false;
-                                    flag3 = false;
+                                    scan_backward = false;
+                                    scan_diagonal_down_right = false;
                                     offset = 1;
-                                    z = 1;
+                                    run_length = 1;
                                 }
                             }
                             else
                             {
-                                flag1 = false;
-                                flag3 = false;
+                                scan_backward = false;
+                                scan_diagonal_down_right = false;
                                 offset = 1;
-                                z = 1;
+                                run_length = 1;
                             }
                         }
                     }
@@ -906,7 +904,7 @@ namespace Kółko_i_krzyżyk
                     // the leftover marker from the forward step.
                     out_of_border = false;
                     offset = 1;
-                    while (flag1)
+                    while (scan_backward)
                     {
                         out_ro = ro - offset;
                         out_col = col - offset;
@@ -920,15 +918,15 @@ namespace Kółko_i_krzyżyk
                             Button btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro - offset && Grid.GetColumn(i) == col - offset).First() as Button;
                             if (button.Content == btn.Content)
                             {
-                                z++;
+                                run_length++;
                                 offset = offset + 1;
-                                if (z == BoardCondition)
+                                if (run_length == BoardCondition)
                                 {
-                                    flag = false;
-                                    flag1 = false;
-                                    flag2 = false;
-                                    flag3 = false;
-                                    flag4 = false;
+                                    scan_horizontal = false;
+                                    scan_backward = false;
+                                    scan_vertical = false;
+                                    scan_diagonal_down_right = false;
+                                    scan_diagonal_down_left = false;
                                     pat = false;
                                     warunek_content = false;
                                     if (btn.Content == "X")
@@ -949,27 +947,27 @@ namespace Kółko_i_krzyżyk
                             }
                             else
                             {
-                                flag1 = false;
-                                flag3 = false;
+                                scan_backward = false;
+                                scan_diagonal_down_right = false;
                                 offset = 1;
-                                z = 1;
+                                run_length = 1;
                             }
                         }
                         else
                         {
-                            flag1 = false;
-                            flag3 = false;
+                            scan_backward = false;
+                            scan_diagonal_down_right = false;
                             offset = 1;
-                            z = 1;
+                            run_length = 1;
                         }
                     }
                 }
             }
 
-            flag1 = true;
+            scan_backward = true;
             out_of_border = false; // reset
 
-            while (flag4) // sprawdzenie dla 5,7 kierunków ( LD , RU )
+            while (scan_diagonal_down_left) // sprawdzenie dla 5,7 kierunków ( LD , RU )
             {
                 out_ro = ro + offset;
                 out_col = col - offset; 
@@ -983,14 +981,14 @@ namespace Kółko_i_krzyżyk
                     Button btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro + offset && Grid.GetColumn(i) == col - offset).First() as Button;
                     if (button.Content == btn.Content)
                     {
-                        z++;
+                        run_length++;
                         offset = offset + 1;
-                        if (z == BoardCondition)
+                        if (run_length == BoardCondition)
                         {
-                            flag = false;
-                            flag4 = false;
-                            flag2 = false;
-                            flag3 = false;
+                            scan_horizontal = false;
+                            scan_diagonal_down_left = false;
+                            scan_vertical = false;
+                            scan_diagonal_down_right = false;
                             pat = false;
                             warunek_content = false;
                             if (btn.Content == "X")
@@ -1012,7 +1010,7 @@ namespace Kółko_i_krzyżyk
                     else
                     {
                         offset = 1;
-                        while (flag1)
+                        while (scan_backward)
                         {
                             out_ro = ro - offset;
                             out_col = col + offset;
@@ -1026,15 +1024,15 @@ namespace Kółko_i_krzyżyk
                                 btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro - offset && Grid.GetColumn(i) == col + offset).First() as Button;
                                 if (button.Content == btn.Content)
                                 {
-                                    z++;
+                                    run_length++;
                                     offset = offset + 1;
-                                    if (z == BoardCondition)
+                                    if (run_length == BoardCondition)
                                     {
-                                        flag = false;
-                                        flag1 = false;
-                                        flag2 = false;
-                                        flag3 = false;
-                                        flag4 = false;
+                                        scan_horizontal = false;
+                                        scan_backward = false;
+                                        scan_vertical = false;
+                                        scan_diagonal_down_right = false;
+                                        scan_diagonal_down_left = false;
                                         pat = false;
                                         warunek_content = false;
                                         if (btn.Content == "X")
@@ -1055,18 +1053,18 @@ namespace Kółko_i_krzyżyk
                                 }
                                 else
                                 {
-                                    flag1 = false;
-                                    flag4 = false;
+                                    scan_backward = false;
+                                    scan_diagonal_down_left = false;
                                     offset = 1;
-                                    z = 1;
+                                    run_length = 1;
                                 }
                             }
                             else
                             {
                                 // When the backward walk leaves the board on this last diagonal,
-                                // offset and z are not reset. Nothing after this reads them.
-                                flag1 = false;
-                                flag4 = false;
+                                // offset and run_length are not reset. Nothing after this reads them.
+                                scan_backward = false;
+                                scan_diagonal_down_left = false;
                             }
 
 
@@ -1078,7 +1076,7 @@ namespace Kółko_i_krzyżyk
                 {
                     offset = 1;
                     out_of_border = false;
-                    while (flag1)
+                    while (scan_backward)
                     {
                         out_ro = ro - offset;
                         out_col = col + offset; 
@@ -1093,15 +1091,15 @@ namespace Kółko_i_krzyżyk
                             Button btn = GameGrid.Children.Cast<UIElement>().Where(i => Grid.GetRow(i) == ro - offset && Grid.GetColumn(i) == col + offset).First() as Button;
                             if (button.Content == btn.Content)
                             {
-                                z++;
+                                run_length++;
                                 offset = offset + 1;
-                                if (z == BoardCondition)
+                                if (run_length == BoardCondition)
                                 {
-                                    flag = false;
-                                    flag1 = false;
-                                    flag2 = false;
-                                    flag3 = false;
-                                    flag4 = false;
+                                    scan_horizontal = false;
+                                    scan_backward = false;
+                                    scan_vertical = false;
+                                    scan_diagonal_down_right = false;
+                                    scan_diagonal_down_left = false;
                                     pat = false;
                                     warunek_content = false;
                                     if (btn.Content == "X")
@@ -1122,16 +1120,16 @@ namespace Kółko_i_krzyżyk
                             }
                             else
                             {
-                                flag1 = false;
-                                flag4 = false;
+                                scan_backward = false;
+                                scan_diagonal_down_left = false;
                                 offset = 1;
-                                z = 1;
+                                run_length = 1;
                             }
                         }
                         else
                         {
-                            flag1 = false;
-                            flag4 = false;
+                            scan_backward = false;
+                            scan_diagonal_down_left = false;
                         }
                     }
                 }
