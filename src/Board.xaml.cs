@@ -1185,7 +1185,7 @@ namespace Kółko_i_krzyżyk
                 }
             }
         }
-        #region Special_Section__Start_Animation_
+        #region animacja na wejsciu
 
         //animacje zaczynają się raz na tworzenie gotowej strony
         private void Page_Loaded(object sender, RoutedEventArgs e)
