@@ -449,8 +449,8 @@ namespace Kółko_i_krzyżyk
             int col = Grid.GetColumn(button); //bierzemy index z kolumny(to nasze x)
             int ro = Grid.GetRow(button); //bierzemy index z wiersza( to nasze y)
 
-            // offset and run_length are shared by all four scans. Each scan resets them to 1 when it
-            // ends, so the next direction starts counting from the played cell again.
+            // offset and run_length are shared by all four scans. Each scan resets them to 1 when
+            // it ends, so the next direction starts counting from the played cell again.
             int offset = 1;
             int run_length = 1;
             bool scan_horizontal = true;
@@ -484,8 +484,8 @@ namespace Kółko_i_krzyżyk
                     {
                         run_length++;
                         offset = offset + 1;
-                        // run_length == BoardCondition, not >=. Counting stops the moment the run length is
-                        // reached, so a longer run still wins exactly once.
+                        // run_length == BoardCondition, not >=. Counting stops the moment the run
+                        // length is reached, so a longer run still wins exactly once.
                         if (run_length == BoardCondition)
                         {
                             scan_horizontal = false;
@@ -1062,7 +1062,8 @@ namespace Kółko_i_krzyżyk
                             else
                             {
                                 // When the backward walk leaves the board on this last diagonal,
-                                // offset and run_length are not reset. Nothing after this reads them.
+                                // offset and run_length are not reset. Nothing after this reads
+                                // them.
                                 scan_backward = false;
                                 scan_diagonal_down_left = false;
                             }
